@@ -26,7 +26,6 @@ namespace SensorHub.Servers.Commands.CASICCommands
             UploadTag upTag = tag as UploadTag;
             this.Interval = upTag.CollectInter;
             this.CollecTime = upTag.CollectTime;
-            int len = upTag.Len;
             String value = upTag.DataValue;
             session.Logger.Info("在线漏点定位仪海量加速度值数据上传TAG：oid：" + upTag.Oid + " 采集间隔: " + this.Interval + "采集时间：" + this.CollecTime + "上传数值：" + value);
             // No parsing here, so the payload goes out exactly as received.
