@@ -1,5 +1,3 @@
-using SensorHub.Servers;
-using SensorHub.Servers.Commands.CASICCommands;
 using System;
 
 namespace SensorHub.Servers.Commands.CASICCommands
